@@ -1,4 +1,4 @@
-# The job: create a table through the SQL Server stand-in
+# Checks that AddTableADO creates a table in the stand-in
 set -e
 rm -f Shop.db
 python3 stubs/sqlserver.py &
